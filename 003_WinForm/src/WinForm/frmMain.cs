@@ -1107,7 +1107,7 @@ namespace WinForm
 					ImgList.ColorDepth = ColorDepth.Depth32Bit;
 					ImgList.ImageSize = new Size(72, 72);
 					Bitmap C_Image = MakeRice(
-						Application.StartupPath + "\\Games\\" + dr["GameName"].ToString() + "\\" + dr["GameIco"].ToString(), 10);
+						Application.StartupPath + "/Games/" + dr["GameName"].ToString() + "/" + dr["GameIco"].ToString(), 10);
 					ImgList.Images.Add(C_Image);
 					str[i] = dr["GameName"].ToString();
 					Value[i] = dr["ID"].ToString();
@@ -1120,7 +1120,7 @@ namespace WinForm
 				{
 					ImgList.ColorDepth = ColorDepth.Depth32Bit;
 					ImgList.ImageSize = new Size(72, 72);
-					ImgList.Images.Add(Image.FromFile(Application.StartupPath + "\\Skin\\DefaultSkin\\MoveGame.png"));
+					ImgList.Images.Add(Image.FromFile(Application.StartupPath + "/Skin/DefaultSkin/MoveGame.png"));
 					str[i] = "更多游戏";
 					Value[i] = "更多游戏";
 					i++;
@@ -1768,8 +1768,8 @@ namespace WinForm
 						if (int.Parse(OleDbHelper.ExecuteScalar(OleDbHelper.ConnectionString, CommandType.Text, "Select Count(1) From GameSave Where GameID = @GameID", OleDbHelper.MakeInParam("@GameID", OleDbType.VarChar, 1000, GameID)).ToString()) > 0)
 						{
 							//判断本地是否存在文件
-							if (File.Exists(System.Windows.Forms.Application.StartupPath + "\\Games\\"
-						+ GameName + "\\" + GameSwfZ[GameSwfZ.Length - 1].ToString()))
+							if (File.Exists(System.Windows.Forms.Application.StartupPath + "/Games/"
+						+ GameName + "/" + GameSwfZ[GameSwfZ.Length - 1].ToString()))
 							{
 								GameSwf = GameSwfZ[GameSwfZ.Length - 1].ToString();
 								Games Games = new Games();
@@ -1982,7 +1982,7 @@ namespace WinForm
 						GameName = dr["GameName"].ToString();
 					}
 					dr.Close();
-					System.Diagnostics.Process.Start(Application.StartupPath + "\\Games\\" + GameName + "");
+					System.Diagnostics.Process.Start(Application.StartupPath + "/Games/" + GameName + "");
 				}
 			}
 		}
@@ -2342,21 +2342,21 @@ namespace WinForm
 			try
 			{
 				//本地配置文件
-				string localXmlFile = Application.StartupPath + "\\UpdateList.xml"; ;
+				string localXmlFile = Application.StartupPath + "/UpdateList.xml"; ;
 				//更新配置文件inipath
 				string _XMLOutInfo = string.Empty;
 				//升级配置文件路径+并且下载
 				string AutoChengXu = string.Format("UpdateList");
 				updatelocalXmlFiles = new XmlFiles(localXmlFile);
 				string _XML_Str = updatelocalXmlFiles.GetNodeValue("//Url") + "/UpdateList.xml";
-				string _XML_Weizhi = Application.StartupPath + "\\UpLoadXml\\";
+				string _XML_Weizhi = Application.StartupPath + "/UpLoadXml/";
 				System.Net.WebClient Web_Client_XMl = new System.Net.WebClient();
 				Web_Client_XMl.DownloadFile(_XML_Str, _XML_Weizhi + "" + AutoChengXu + ".xml");
-				_XMLOutInfo = _XML_Weizhi + "\\" + AutoChengXu + ".xml";
+				_XMLOutInfo = _XML_Weizhi + "/" + AutoChengXu + ".xml";
 				updaterserverXmlFiles = new XmlFiles(_XMLOutInfo);
 				if (updaterserverXmlFiles.GetNodeValue("//Version") != updatelocalXmlFiles.GetNodeValue("//Version"))
 				{
-					System.Diagnostics.Process.Start(Application.StartupPath + "\\AutoUpdate.exe");
+					System.Diagnostics.Process.Start(Application.StartupPath + "/AutoUpdate.exe");
 				}
 				else
 				{

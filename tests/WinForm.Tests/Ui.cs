@@ -1,0 +1,158 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using WinForm;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Test helpers: the program's windows reached as a user reaches them, message boxes caught and
+/// closed, and the tests' own data in the output folder.
+/// </summary>
+static class Ui
+{
+    public static readonly string Root = Application.StartupPath;
+
+    /// <summary>The main window as Program creates it, shown.</summary>
+    public static frmMain Main()
+    {
+        Db.Clear();
+        Ini("Ctrl + F1", "0");
+        frmMain main = new frmMain();
+        main.Show();
+        Application.DoEvents();
+        return main;
+    }
+
+    public static object Call(object target, string method, params object[] args)
+    {
+        MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+        try
+        {
+            return m.Invoke(target, args);
+        }
+        catch (TargetInvocationException e)
+        {
+            throw e.InnerException;
+        }
+    }
+
+    /// <summary>Runs a click handler that takes (sender, EventArgs).</summary>
+    public static object Click(object target, string method)
+    {
+        return Call(target, method, null, EventArgs.Empty);
+    }
+
+    public static T Get<T>(object target, string field)
+    {
+        return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
+    }
+
+    /// <summary>The texts of the message boxes shown while action runs; each is closed.</summary>
+    public static List<string> Boxes(Action action)
+    {
+        List<string> texts = new List<string>();
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            foreach (Form f in Application.OpenForms)
+            {
+                if (f.GetType().Name == "MessageBoxForm")
+                {
+                    texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    f.Close();
+                    break;
+                }
+            }
+        };
+        timer.Start();
+        try
+        {
+            action();
+            Wait(() => false, 300);
+        }
+        finally
+        {
+            timer.Stop();
+        }
+        return texts;
+    }
+
+    /// <summary>Pumps messages until done() or the time is up; returns done().</summary>
+    public static bool Wait(Func<bool> done, int ms = 10000)
+    {
+        DateTime end = DateTime.Now.AddMilliseconds(ms);
+        while (!done() && DateTime.Now < end)
+        {
+            Application.DoEvents();
+            System.Threading.Thread.Sleep(20);
+        }
+        return done();
+    }
+
+    public static Form Open(string type)
+    {
+        foreach (Form f in Application.OpenForms)
+        {
+            if (f.GetType().Name == type && f.Visible) return f;
+        }
+        return null;
+    }
+
+    public static void CloseAll()
+    {
+        List<Form> forms = new List<Form>();
+        foreach (Form f in Application.OpenForms) if (!(f is frmMain)) forms.Add(f);
+        foreach (Form f in forms) f.Dispose();
+        foreach (Form f in Application.OpenForms) f.Hide();
+    }
+
+    public static void Ini(string hotKey, string upLoad)
+    {
+        File.WriteAllText(Path.Combine(Root, "Ini/Install.ini"), "[Install]\nHotKey=" + hotKey + "\nUpLoad=" + upLoad + "\n");
+    }
+
+    public static void Png(string path, int size)
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(path));
+        using (Bitmap b = new Bitmap(size, size)) b.Save(path);
+    }
+}
+
+/// <summary>The tests' own rows in the game database (written directly), and their Games/ folders.</summary>
+static class Db
+{
+    public static object Sql(string sql, params object[] values)
+    {
+        using (var conn = new Mono.Data.Sqlite.SqliteConnection("Data Source=" + Path.Combine(Ui.Root, "Data/GameBox.mdb")))
+        {
+            conn.Open();
+            var cmd = new Mono.Data.Sqlite.SqliteCommand(sql, conn);
+            for (int i = 0; i < values.Length; i++) cmd.Parameters.AddWithValue("@p" + i, values[i]);
+            return cmd.ExecuteScalar();
+        }
+    }
+
+    public static void Clear()
+    {
+        Sql("Delete From GameSave");
+        string games = Path.Combine(Ui.Root, "Games");
+        if (Directory.Exists(games)) Directory.Delete(games, true);
+    }
+
+    /// <summary>Adds a saved game with its folder and icon; type "1" Flash, "2" web. Returns its ID.</summary>
+    public static string Add(string name, string type = "1", string time = "2026-01-01 00:00:00")
+    {
+        Ui.Png(Path.Combine(Ui.Root, "Games", name, "ico.png"), 72);
+        Ui.Png(Path.Combine(Ui.Root, "Games", name, "WebIco.jpg"), 72);
+        File.WriteAllText(Path.Combine(Ui.Root, "Games", name, "game.swf"), "swf");
+        Sql("Insert Into GameSave(GameID,GameName,GameSwf,GameIco,GameType,GameSituation,GameIntroduction,WebIco,GameWebUrl,GameContact,GameMoney,GameDateTime) " +
+            "Values(@p0,@p1,@p2,'ico.png',@p3,'http://127.0.0.1:1/intro.htm','intro.htm','WebIco.jpg','http://127.0.0.1:1/site','http://127.0.0.1:1/contact','http://127.0.0.1:1/pay',@p4)",
+            "id-" + name, name, type == "1" ? "game.swf" : "http://127.0.0.1:1/" + name + ".htm", type, time);
+        return Sql("Select ID From GameSave Where GameName = @p0", name).ToString();
+    }
+}
