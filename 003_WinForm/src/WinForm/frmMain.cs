@@ -1696,6 +1696,7 @@ namespace WinForm
 			else if (GameType == "1")
 			{
 				Pan_GameLabel.Visible = true;
+				TimerLabel.Start();
 				Pan_Win();
 				WB_Win.Dock = DockStyle.Fill;
 				WB_Win.Navigate(GameSituation);
@@ -1960,6 +1961,7 @@ namespace WinForm
 						if (dr["GameType"].ToString() == "1")
 						{
 							Pan_GameLabel.Visible = true;
+							TimerLabel.Start();
 							WB_Win.Dock = DockStyle.Fill;
 							WB_Win.Navigate(dr["GameSituation"].ToString());
 							GameSituation = dr["GameSituation"].ToString();
