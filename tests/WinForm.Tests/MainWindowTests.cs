@@ -32,7 +32,7 @@ public class MainWindowTests : IDisposable
     public MainWindowTests()
     {
         typeof(frmMain).GetField("Page", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).SetValue(null, 0);
-        main = Ui.Main();
+        main = Ui.MainWindow();
     }
 
     public void Dispose()

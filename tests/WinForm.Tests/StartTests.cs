@@ -9,7 +9,7 @@ public class StartTests
     public void MainWindowOpensWithNoErrorBox()
     {
         frmMain main = null;
-        var boxes = Ui.Boxes(() => main = Ui.Main());
+        var boxes = Ui.Boxes(() => main = Ui.MainWindow());
         Assert.Empty(boxes);
         Assert.True(main.Visible);
         Assert.Equal(Common.GameUserName, main.Text);

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using WinForm;
@@ -18,10 +19,11 @@ static class Ui
     public static readonly string Root = Application.StartupPath;
 
     /// <summary>The main window as Program creates it, shown.</summary>
-    public static frmMain Main()
+    public static frmMain MainWindow()
     {
         Db.Clear();
         Ini("Ctrl + F1", "0");
+        Watch();
         frmMain main = new frmMain();
         main.Show();
         Application.DoEvents();
@@ -52,34 +54,45 @@ static class Ui
         return (T)target.GetType().GetField(field, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).GetValue(target);
     }
 
-    /// <summary>The texts of the message boxes shown while action runs; each is closed.</summary>
-    public static List<string> Boxes(Action action)
+    [ThreadStatic]
+    private static Timer watcher;
+    private static readonly List<string> shown = new List<string>();
+    private static readonly HashSet<Form> seen = new HashSet<Form>();
+
+    /// <summary>Closes every message box shown on this thread, keeping its text.</summary>
+    private static void Watch()
     {
-        List<string> texts = new List<string>();
-        Timer timer = new Timer { Interval = 50 };
-        timer.Tick += delegate
+        if (watcher != null) return;
+        watcher = new Timer { Interval = 50 };
+        watcher.Tick += delegate
         {
             foreach (Form f in Application.OpenForms)
             {
-                if (f.GetType().Name == "MessageBoxForm")
+                if (f.GetType().Name == "MessageBoxForm" && f.Visible)
                 {
-                    texts.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
-                    f.Close();
+                    if (!seen.Contains(f))
+                    {
+                        seen.Add(f);
+                        shown.Add((string)f.GetType().GetField("msgbox_text", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(f));
+                    }
+                    // Its first button (OK) is pressed on the thread that shows it.
+                    Button ok = f.Controls.OfType<Button>().First();
+                    f.BeginInvoke(new MethodInvoker(ok.PerformClick));
                     break;
                 }
             }
         };
-        timer.Start();
-        try
-        {
-            action();
-            Wait(() => false, 300);
-        }
-        finally
-        {
-            timer.Stop();
-        }
-        return texts;
+        watcher.Start();
+    }
+
+    /// <summary>The texts of the message boxes shown while action runs; each is closed.</summary>
+    public static List<string> Boxes(Action action)
+    {
+        Watch();
+        shown.Clear();
+        action();
+        Wait(() => false, 300);
+        return new List<string>(shown);
     }
 
     /// <summary>Pumps messages until done() or the time is up; returns done().</summary>
@@ -119,7 +132,17 @@ static class Ui
     public static void Png(string path, int size)
     {
         Directory.CreateDirectory(Path.GetDirectoryName(path));
-        using (Bitmap b = new Bitmap(size, size)) b.Save(path);
+        File.WriteAllBytes(path, PngBytes(size));
+    }
+
+    public static byte[] PngBytes(int size)
+    {
+        using (Bitmap b = new Bitmap(size, size))
+        using (MemoryStream m = new MemoryStream())
+        {
+            b.Save(m, System.Drawing.Imaging.ImageFormat.Png);
+            return m.ToArray();
+        }
     }
 }
 
@@ -154,5 +177,20 @@ static class Db
             "Values(@p0,@p1,@p2,'ico.png',@p3,'http://127.0.0.1:1/intro.htm','intro.htm','WebIco.jpg','http://127.0.0.1:1/site','http://127.0.0.1:1/contact','http://127.0.0.1:1/pay',@p4)",
             "id-" + name, name, type == "1" ? "game.swf" : "http://127.0.0.1:1/" + name + ".htm", type, time);
         return Sql("Select ID From GameSave Where GameName = @p0", name).ToString();
+    }
+}
+
+/// <summary>What the stand-ins (iexplore.exe, AutoUpdate.exe) report in stubs.log.</summary>
+static class StubLog
+{
+    private static string PathOf { get { return Path.Combine(Ui.Root, "stubs.log"); } }
+
+    public static void Clear() { File.Delete(PathOf); }
+
+    /// <summary>Waits until the log holds the line; returns the log.</summary>
+    public static string WaitFor(string line)
+    {
+        Ui.Wait(() => File.Exists(PathOf) && File.ReadAllText(PathOf).Contains(line), 10000);
+        return File.Exists(PathOf) ? File.ReadAllText(PathOf) : "";
     }
 }

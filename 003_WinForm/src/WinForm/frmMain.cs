@@ -1689,7 +1689,7 @@ namespace WinForm
 				PageDateBaseMain();
 				WebGames WebGames = new WebGames();
 				WebGamesInfo WebGamesInfo = new WebGamesInfo(WebGames.MainInfo);
-				WebGamesInfo(GameName, GameSwf, GameWebUrl, GameContact, GameContact);
+				WebGamesInfo(GameName, GameSwf, GameWebUrl, GameContact, GameMoney);
 				WebGames.Show();
 				e.Cancel = true;
 			}
@@ -1812,7 +1812,7 @@ namespace WinForm
 					PageDateBaseMain();
 					WebGames WebGames = new WebGames();
 					WebGamesInfo WebGamesInfo = new WebGamesInfo(WebGames.MainInfo);
-					WebGamesInfo(GameName, GameSwf, GameWebUrl, GameContact, GameContact);
+					WebGamesInfo(GameName, GameSwf, GameWebUrl, GameContact, GameMoney);
 					WebGames.Show();
 				}
 				else
@@ -1933,7 +1933,7 @@ namespace WinForm
 						{
 							WebGames WebGames = new WebGames();
 							WebGamesInfo WebGamesInfo = new WebGamesInfo(WebGames.MainInfo);
-							WebGamesInfo(GameName, GameSwf, GameWebUrl, GameContact, GameContact);
+							WebGamesInfo(GameName, GameSwf, GameWebUrl, GameContact, GameMoney);
 							WebGames.Show();
 						}
 					}
