@@ -116,6 +116,20 @@ static class Ui
         return null;
     }
 
+    /// <summary>Runs act on the first visible form of that type once it shows (a modal dialog too).</summary>
+    public static void WhenShown(string type, Action<Form> act)
+    {
+        Timer timer = new Timer { Interval = 50 };
+        timer.Tick += delegate
+        {
+            Form f = Open(type);
+            if (f == null) return;
+            timer.Stop();
+            act(f);
+        };
+        timer.Start();
+    }
+
     public static void CloseAll()
     {
         List<Form> forms = new List<Form>();
@@ -192,5 +206,19 @@ static class StubLog
     {
         Ui.Wait(() => File.Exists(PathOf) && File.ReadAllText(PathOf).Contains(line), 10000);
         return File.Exists(PathOf) ? File.ReadAllText(PathOf) : "";
+    }
+}
+
+/// <summary>Posts a window message to a window's queue, as the system does (Mono's XplatUI).</summary>
+static class Messages
+{
+    public static void Post(Control to, int msg, int wParam)
+    {
+        Type xplat = typeof(Form).Assembly.GetType("System.Windows.Forms.XplatUI");
+        Type msgs = typeof(Form).Assembly.GetType("System.Windows.Forms.Msg");
+        xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic | BindingFlags.Public, null,
+            new[] { typeof(IntPtr), msgs, typeof(IntPtr), typeof(IntPtr) }, null)
+            .Invoke(null, new object[] { to.Handle, Enum.ToObject(msgs, msg), (IntPtr)wParam, IntPtr.Zero });
+        Ui.Wait(() => false, 200);
     }
 }

@@ -950,6 +950,7 @@ namespace WinForm
 			MouseDown += new MouseEventHandler(Window_CanDrap);
 			MainHotkey();
 			_Main();
+			Timer.Start();
 			try
 			{
 				PageDateBaseMain();
