@@ -25,7 +25,7 @@ namespace LT.WinForm.ImageButton
             set { Text = value; Invalidate(); }
         }
 
-        private void Show(Image image)
+        private void Display(Image image)
         {
             current = image;
             Invalidate();
@@ -33,25 +33,25 @@ namespace LT.WinForm.ImageButton
 
         protected override void OnMouseEnter(EventArgs e)
         {
-            Show(MouseOverImage);
+            Display(MouseOverImage);
             base.OnMouseEnter(e);
         }
 
         protected override void OnMouseLeave(EventArgs e)
         {
-            Show(ButtonImage);
+            Display(ButtonImage);
             base.OnMouseLeave(e);
         }
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            Show(MouseClickImage);
+            Display(MouseClickImage);
             base.OnMouseDown(e);
         }
 
         protected override void OnMouseUp(MouseEventArgs e)
         {
-            Show(MouseOverImage);
+            Display(MouseOverImage);
             base.OnMouseUp(e);
         }
 

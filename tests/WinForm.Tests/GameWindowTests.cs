@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Windows.Forms;
 using FrameWork;
 using WinForm;
@@ -21,11 +20,8 @@ public class GameWindowTests : IDisposable
     {
         Db.Add(name, type);
         Ui.Click(main, "Pic_Me_All_Click");
-        ListView list = Ui.Get<ListView>(main, "LsView");
-        ListViewItem item = list.Items.Cast<ListViewItem>().First(i => i.Text == name);
-        item.Selected = true;
-        item.Focused = true;
-        Ui.Call(main, "运行游戏ToolStripMenuItem1_Click", list, EventArgs.Empty);
+        Ui.Select(main, name);
+        Ui.Call(main, "运行游戏ToolStripMenuItem1_Click", Ui.Get<ListView>(main, "LsView"), EventArgs.Empty);
         return Ui.Open(type == "1" ? "Games" : "WebGames");
     }
 

@@ -18,14 +18,7 @@ public class MainWindowTests : IDisposable
 
     private void Reload() { Ui.Click(main, "Pic_Me_All_Click"); }
 
-    /// <summary>Selects the game's tile, as a click on it does.</summary>
-    private ListViewItem Select(string text)
-    {
-        ListViewItem item = List.Items.Cast<ListViewItem>().First(i => i.Text == text);
-        item.Selected = true;
-        item.Focused = true;
-        return item;
-    }
+    private ListViewItem Select(string text) { return Ui.Select(main, text); }
 
     private void Menu(string item) { Ui.Get<ToolStripMenuItem>(main, item).PerformClick(); }
 

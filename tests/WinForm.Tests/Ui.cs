@@ -30,6 +30,15 @@ static class Ui
         return main;
     }
 
+    /// <summary>Selects the game's tile in the My Games list, as a click on it does.</summary>
+    public static ListViewItem Select(frmMain main, string text)
+    {
+        ListViewItem item = Get<ListView>(main, "LsView").Items.Cast<ListViewItem>().First(i => i.Text == text);
+        item.Selected = true;
+        item.Focused = true;
+        return item;
+    }
+
     public static object Call(object target, string method, params object[] args)
     {
         MethodInfo m = target.GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
