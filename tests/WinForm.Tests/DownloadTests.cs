@@ -34,9 +34,18 @@ public class DownloadTests : IDisposable
         server.Files["tank.htm"] = new byte[] { 60 };
         // Sent over half a second, as a real download takes a while: the dialog shows first.
         server.SlowBytes = 2000;
-        using (frmDown down = Down("Tank", "tank.swf", server.Url + "tank.htm"))
+        // As Windows checks under a debugger: the worker must touch the dialog on its UI thread.
+        Control.CheckForIllegalCrossThreadCalls = true;
+        try
         {
-            Assert.Equal(DialogResult.OK, down.ShowDialog());
+            using (frmDown down = Down("Tank", "tank.swf", server.Url + "tank.htm"))
+            {
+                Assert.Equal(DialogResult.OK, down.ShowDialog());
+            }
+        }
+        finally
+        {
+            Control.CheckForIllegalCrossThreadCalls = false;
         }
         Assert.Equal(5000, new FileInfo(Path.Combine(Dir("Tank"), "tank.swf")).Length);
         Assert.True(File.Exists(Path.Combine(Dir("Tank"), "ico.png")));
@@ -44,6 +53,8 @@ public class DownloadTests : IDisposable
         Assert.Equal("tank.swf|ico.png|tank.htm|" + server.Url + "page.htm",
             Db.Sql("Select GameSwf || '|' || GameIco || '|' || GameIntroduction || '|' || GameSituation From GameSave Where GameID = 'id-Tank'"));
 
+        // Sent without a length this time, as a chunked response is.
+        server.Chunked = true;
         using (frmDown again = Down("Tank", "tank.swf"))
         {
             Assert.Equal(DialogResult.OK, again.ShowDialog());
@@ -52,7 +63,7 @@ public class DownloadTests : IDisposable
     }
 
     [Fact]
-    public void AMissingGameSaysSo()
+    public void AMissingGameOrAnotherFailureSaysSo()
     {
         DialogResult result = DialogResult.None;
         frmDown down = Down("Ghost", "ghost.swf");
@@ -61,6 +72,24 @@ public class DownloadTests : IDisposable
         Assert.Equal(new[] { "您下载的游戏不存在！" }, boxes);
         Assert.NotEqual(DialogResult.OK, result);
         Assert.Equal("0", Db.Sql("Select Count(1) From GameSave").ToString());
+
+        // A failure other than the web's (here the database) gives its message too.
+        server.Files["ico.png"] = new byte[] { 1 };
+        server.Files["lost.swf"] = new byte[] { 1 };
+        string saved = OleDbHelper.ConnectionString;
+        OleDbHelper.ConnectionString = "Data Source=" + Ui.Root + "/Data/missing.mdb";
+        try
+        {
+            down = Down("Lost", "lost.swf");
+            boxes = Ui.Boxes(() => result = down.ShowDialog());
+            down.Dispose();
+        }
+        finally
+        {
+            OleDbHelper.ConnectionString = saved;
+        }
+        Assert.Single(boxes);
+        Assert.NotEqual(DialogResult.OK, result);
     }
 
     [Fact]

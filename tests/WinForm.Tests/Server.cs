@@ -5,7 +5,8 @@ using System.Threading;
 
 /// <summary>
 /// The tests' own stand-in server on 127.0.0.1: serves the files a test puts in Files, 404 for
-/// the rest; with SlowBytes set, it sends that many bytes a tenth of a second apart.
+/// the rest; with SlowBytes set, it sends that many bytes a tenth of a second apart; with Chunked
+/// set, it sends no length.
 /// </summary>
 class Server : IDisposable
 {
@@ -13,6 +14,7 @@ class Server : IDisposable
     public readonly Dictionary<string, byte[]> Files = new Dictionary<string, byte[]>();
     public readonly string Url;
     public int SlowBytes;
+    public bool Chunked;
 
     public Server()
     {
@@ -38,7 +40,8 @@ class Server : IDisposable
                     c.Response.Close();
                     continue;
                 }
-                c.Response.ContentLength64 = body.Length;
+                if (Chunked) c.Response.SendChunked = true;
+                else c.Response.ContentLength64 = body.Length;
                 if (c.Request.HttpMethod == "HEAD") { c.Response.Close(); continue; }
                 for (int i = 0; i < body.Length; i += SlowBytes > 0 ? SlowBytes : body.Length)
                 {

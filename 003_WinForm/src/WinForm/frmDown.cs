@@ -221,7 +221,7 @@ namespace WinForm
         /// <summary>
         /// Saves FileUrl into Games\FileName under its last URL segment, overwriting any existing
         /// file. The bar's maximum is reset to this file's length, so the bar restarts for each
-        /// file.
+        /// file; a response without a length leaves the bar empty. The bar is set on the UI thread.
         /// </summary>
         public void _DownFile(ProgressBar Prog, string FileUrl, string FileName)
         {
@@ -232,34 +232,43 @@ namespace WinForm
             HttpWebRequest webRequest = (HttpWebRequest) WebRequest.Create(FileUrl);
             HttpWebResponse response = (HttpWebResponse) webRequest.GetResponse();
             long contentLength = response.ContentLength;
-            Prog.Maximum = (int) contentLength;
+            this.Invoke(new MethodInvoker(delegate { Prog.Maximum = (int) Math.Max(contentLength, 0L); }));
             this.st = response.GetResponseStream();
             this.so = new FileStream(str, FileMode.Create);
             long num2 = 0L;
             // Copies 1 KB at a time and moves the bar after each chunk.
             byte[] buffer = new byte[0x400];
-            for (int i = this.st.Read(buffer, 0, buffer.Length); i > 0; i = this.st.Read(buffer, 0, buffer.Length))
+            try
             {
-                num2 += i;
-                Application.DoEvents();
-                this.so.Write(buffer, 0, i);
-                Prog.Value = (int) num2;
+                for (int i = this.st.Read(buffer, 0, buffer.Length); i > 0; i = this.st.Read(buffer, 0, buffer.Length))
+                {
+                    num2 += i;
+                    Application.DoEvents();
+                    this.so.Write(buffer, 0, i);
+                    this.Invoke(new MethodInvoker(delegate { Prog.Value = (int) Math.Min(num2, Prog.Maximum); }));
+                }
             }
-            this.so.Close();
-            this.st.Close();
+            finally
+            {
+                this.so.Close();
+                this.st.Close();
+            }
         }
 
         /// <summary>
         /// Runs on the worker thread. It downloads the swf, then the icon, then the optional
         /// introduction, records the game, and closes with OK. From this point GameSwf and
-        /// Introduction hold bare file names.
+        /// Introduction hold bare file names. The dialog's controls are touched on the UI thread.
         /// </summary>
         public void _MainDownFile()
         {
             try
             {
-                this.label1.Text = "正在下载游戏 - " + this.GameName;
-                this.Lb_Name.Text = "您正在下载 " + this.GameName + " 小游戏，请稍后...";
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    this.label1.Text = "正在下载游戏 - " + this.GameName;
+                    this.Lb_Name.Text = "您正在下载 " + this.GameName + " 小游戏，请稍后...";
+                }));
                 this.GameNames = this.GameName;
                 Directory.CreateDirectory(PathUnder(Application.StartupPath + "/Games", this.GameName));
                 this._DownFile(this.ProgressBarEx, this.GameSwf, this.GameName);
@@ -285,13 +294,28 @@ namespace WinForm
                 // GameIco keeps its URL.
                 this.GameSwf = strArray2[strArray2.Length - 1].ToString();
                 this.Introduction = strArray3[strArray3.Length - 1].ToString();
-                base.DialogResult = DialogResult.OK;
-                base.Close();
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    this.DialogResult = DialogResult.OK;
+                    this.Close();
+                }));
             }
             catch (WebException)
             {
-                MessageBox.Show("您下载的游戏不存在！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-                base.Close();
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show("您下载的游戏不存在！", "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    this.Close();
+                }));
+            }
+            // 删除任务 aborts the thread, which ends it without a message.
+            catch (Exception exception) when (!(exception is ThreadAbortException))
+            {
+                this.Invoke(new MethodInvoker(delegate
+                {
+                    MessageBox.Show(exception.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    this.Close();
+                }));
             }
         }
 
@@ -306,6 +330,7 @@ namespace WinForm
         /// </summary>
         private void Link_Sleep_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            Image image = this.Pic_Loading.Image;
             if (this.Link_Sleep.Text == "暂停下载")
             {
                 this.Link_Sleep.Text = "开始下载";
@@ -318,10 +343,13 @@ namespace WinForm
                 this.Pic_Loading.Image = Image.FromFile("Skin/DefaultSkin/loading.gif");
                 this.ths.Resume();
             }
+            image.Dispose();
         }
 
         /// <summary>
-        /// ths is assigned only here, so pausing and closing depend on this having run first.
+        /// ths is assigned only here, so pausing and closing depend on this having run first. The
+        /// handle is made here, on the UI thread, so the worker can Invoke onto it before the
+        /// dialog shows.
         /// </summary>
         public void MainInfo(string _GameName, string _GameIco, string _GameSwf, string _GameID, string _GameType, string _GameSituation, string _Introduction)
         {
@@ -332,6 +360,7 @@ namespace WinForm
             this.GameType = _GameType;
             this.GameSituation = _GameSituation;
             this.Introduction = _Introduction;
+            IntPtr handle = base.Handle;
             this.ths = new Thread(new ThreadStart(this._MainDownFile));
             this.ths.Start();
         }
