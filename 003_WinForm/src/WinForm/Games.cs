@@ -88,9 +88,9 @@ namespace WinForm
             if (m.Msg == WM_NCHITTEST)
             {
                 // LParam carries the cursor's screen position, with X in the low 16 bits and Y in
-                // the high 16 bits. For example, 0x00C80064 gives (100, 200) before it is
-                // converted to client coordinates.
-                Point p = new Point((int)m.LParam & 0xFFFF, (int)m.LParam >> 16 & 0xFFFF);
+                // the high 16 bits, each signed. For example, 0x00C80064 gives (100, 200) and
+                // 0x00C8FF9C gives (-100, 200) before it is converted to client coordinates.
+                Point p = new Point((short)(long)m.LParam, (short)((long)m.LParam >> 16));
                 p = PointToClient(p);
                 // Corners are tested before plain edges, so the 5x5 squares at each corner resize
                 // in two directions at once.

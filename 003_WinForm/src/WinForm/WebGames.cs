@@ -870,10 +870,11 @@ namespace WinForm
             {
                 case WM_NCHITTEST:
                     // LParam packs screen coordinates as X in the low 16 bits and Y in the high 16
-                    // bits. For example, 0x01F40064 gives X = 0x64 = 100 and Y = 0x1F4 = 500. They
+                    // bits, each signed. For example, 0x01F40064 gives X = 0x64 = 100 and Y = 0x1F4 =
+                    // 500, and 0x01F4FF9C gives X = -100 on a monitor left of the primary one. They
                     // are converted to client coordinates next so they can be compared with
                     // ClientSize.
-                    Point pt = new Point((int)m.LParam & 0xffff, (int)m.LParam >> 16 & 0xffff);
+                    Point pt = new Point((short)(long)m.LParam, (short)((long)m.LParam >> 16));
                     pt = this.PointToClient(pt);
                     // A point within 5 pixels of an edge counts as that edge. Corners are tested
                     // inside each side branch, so they take priority over plain left, right, top
