@@ -42,6 +42,12 @@ public class MainWindowTests : IDisposable
         Assert.Equal(new[] { "New", "Old", "更多游戏" }, Names);
         Assert.Equal(3, List.LargeImageList.Images.Count);
         Assert.Equal(72, List.LargeImageList.ImageSize.Width);
+
+        // A game whose icon is gone gives its error, and the list leaves the database free to write.
+        Db.Add("Lost", "1", "2026-03-01 00:00:00");
+        File.Delete(Path.Combine(Ui.Root, "Games", "Lost", "ico.png"));
+        Assert.Single(Ui.Boxes(Reload));
+        Db.Sql("Update GameSave Set GameSC = '1' Where GameName = 'Old'");
     }
 
     [Fact]

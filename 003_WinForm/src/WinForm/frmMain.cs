@@ -1095,6 +1095,7 @@ namespace WinForm
 		}
 		private void PageDataBase(string sql)
 		{
+			OleDbDataReader dr = null;
 			try
 			{
 				ImgList.Images.Clear();
@@ -1102,7 +1103,7 @@ namespace WinForm
 				int i = 0;
 				string[] str = new string[PageCount];
 				string[] Value = new string[PageCount];
-				OleDbDataReader dr = OleDbHelper.ExecuteReader(OleDbHelper.ConnectionString, CommandType.Text, sql);
+				dr = OleDbHelper.ExecuteReader(OleDbHelper.ConnectionString, CommandType.Text, sql);
 				while (dr.Read())
 				{
 					ImgList.ColorDepth = ColorDepth.Depth32Bit;
@@ -1139,6 +1140,7 @@ namespace WinForm
 			}
 			catch (System.Exception ex)
 			{
+				if (dr != null) dr.Close();
 				MessageBox.Show(ex.Message);
 			}
 			//按钮变化
@@ -1758,7 +1760,7 @@ namespace WinForm
 				}
 				if (GameSwf.IndexOf(".swf") > -1)
 				{
-					if (Introduction == "url")
+					if (Introduction == FrameWork.Url._UrlDown + "url")
 					{
 						MessageBox.Show("您要下载的游戏不存在，请联系系统管理员。");
 					}
@@ -1858,9 +1860,9 @@ namespace WinForm
 					PageDateBaseMain();
 				}
 			}
-			catch (System.Exception)
+			catch (System.Exception ex)
 			{
-
+				MessageBox.Show(ex.Message);
 			}
 		}
 		private static string GameDirectory(string name)
@@ -2297,6 +2299,7 @@ namespace WinForm
 		{
 			Image Image = System.Drawing.Image.FromFile(Filename);
 			Bitmap Bitmap = new Bitmap(Image, Image.Width, Image.Height);
+			Image.Dispose();
 			Graphics g = Graphics.FromImage(Bitmap);
 
 			Brush brush = new SolidBrush(Color.Red);
