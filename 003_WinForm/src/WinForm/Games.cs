@@ -1325,6 +1325,7 @@ namespace WinForm
             Brush brush = new TextureBrush(m_LeftTop,
                 new Rectangle(0, 0, m_LeftTop.Width, m_LeftTop.Height));
             graph.FillRectangle(brush, 0, 0, m_LeftTop.Width, m_LeftTop.Height);
+            brush.Dispose();
         }
 
         private void DrawTop(Graphics graph)
@@ -1333,6 +1334,7 @@ namespace WinForm
                 new Rectangle(0, 0, m_Top.Width, m_Top.Height));
             graph.FillRectangle(brush, m_Left.Width, 0,
                 this.Width - m_Left.Width - m_Right.Width, m_Top.Height);
+            brush.Dispose();
         }
 
         private void DrawRightTop(Graphics graph)
@@ -1344,6 +1346,7 @@ namespace WinForm
             brush.TranslateTransform(this.Width - m_RightTop.Width, 0);
             graph.FillRectangle(brush, this.Width - m_RightTop.Width, 0,
                 m_RightTop.Width, m_RightTop.Height);
+            brush.Dispose();
         }
 
         private void DrawLeft(Graphics graph)
@@ -1354,6 +1357,7 @@ namespace WinForm
             // with the form.
             graph.FillRectangle(brush, 0, m_LeftTop.Height, m_LeftTop.Width,
                 this.Height - m_LeftBottom.Height - m_LeftTop.Height);
+            brush.Dispose();
         }
 
         private void DrawRight(Graphics graph)
@@ -1364,7 +1368,8 @@ namespace WinForm
             // up with the area it fills.
             brush.TranslateTransform(this.Width - m_Right.Width, m_RightTop.Height);
             graph.FillRectangle(brush, this.Width - m_Right.Width, m_RightTop.Height,
-                m_RightTop.Width, this.Height - m_RightBottom.Height - m_RightTop.Height);
+                m_Right.Width, this.Height - m_RightBottom.Height - m_RightTop.Height);
+            brush.Dispose();
         }
 
         private void DrawLeftBottom(Graphics graph)
@@ -1381,12 +1386,13 @@ namespace WinForm
             brush.TranslateTransform(m_LeftBottom.Width, this.Height - m_Bottom.Height);
             graph.FillRectangle(brush, m_LeftBottom.Width, this.Height - m_Bottom.Height,
                 this.Width - m_RightBottom.Width - m_LeftBottom.Width, m_Bottom.Height);
+            brush.Dispose();
         }
 
         private void DrawRightBottom(Graphics graph)
         {
             graph.DrawImage(m_RightBottom, this.Width - m_RightBottom.Width,
-                this.Height - m_RightBottom.Height, m_LeftBottom.Width, m_LeftBottom.Height);
+                this.Height - m_RightBottom.Height, m_RightBottom.Width, m_RightBottom.Height);
         }
 
         private void DrawPanel(Graphics graph)
@@ -1397,6 +1403,7 @@ namespace WinForm
             graph.FillRectangle(brush, m_Left.Width, m_LeftTop.Height,
                 this.Width - m_Left.Width - m_Right.Width,
                 this.Height - m_LeftTop.Height - m_RightBottom.Height);
+            brush.Dispose();
         }
 
         #endregion

@@ -233,12 +233,14 @@ namespace WinForm
         {
             Brush xBrush = new TextureBrush(m_LeftTop, new Rectangle(0, 0, m_LeftTop.Width, m_LeftTop.Height));
             graph.FillRectangle(xBrush, 0, 0, m_LeftTop.Width, m_LeftTop.Height);
+            xBrush.Dispose();
         }
 
         private void DrawTop(Graphics graph)
         {
             Brush xBrush = new TextureBrush(m_Top, new Rectangle(0, 0, m_Top.Width, m_Top.Height));
             graph.FillRectangle(xBrush, m_Left.Width, 0, this.Width - m_Left.Width - m_Right.Width, m_Top.Height);
+            xBrush.Dispose();
         }
 
         private void DrawRightTop(Graphics graph)
@@ -251,6 +253,7 @@ namespace WinForm
             xBrush.TranslateTransform(this.Width - m_RightTop.Width, 0);
 
             graph.FillRectangle(xBrush, this.Width - m_RightTop.Width, 0, m_RightTop.Width, m_RightTop.Height);
+            xBrush.Dispose();
         }
 
         private void DrawLeft(Graphics graph)
@@ -259,6 +262,7 @@ namespace WinForm
 
             graph.FillRectangle(xBrush, 0, m_LeftTop.Height, m_LeftTop.Width
                 , this.Height - m_LeftBottom.Height - m_LeftTop.Height);
+            xBrush.Dispose();
         }
 
         private void DrawRight(Graphics graph)
@@ -270,7 +274,8 @@ namespace WinForm
             xBrush.TranslateTransform(this.Width - m_Right.Width, m_RightTop.Height);
 
             graph.FillRectangle(xBrush, this.Width - m_Right.Width,
-             m_RightTop.Height, m_RightTop.Width, this.Height - m_RightBottom.Height - m_RightTop.Height);
+             m_RightTop.Height, m_Right.Width, this.Height - m_RightBottom.Height - m_RightTop.Height);
+            xBrush.Dispose();
         }
 
         private void DrawLeftBottom(Graphics graph)
@@ -290,13 +295,14 @@ namespace WinForm
              this.Height - m_Bottom.Height,
                 this.Width - m_RightBottom.Width - m_LeftBottom.Width,
                 m_Bottom.Height);
+            xBrush.Dispose();
         }
 
         private void DrawRightBottom(Graphics graph)
         {
             graph.DrawImage(m_RightBottom, this.Width - m_RightBottom.Width,
                 this.Height - m_RightBottom.Height,
-                m_LeftBottom.Width, m_LeftBottom.Height);
+                m_RightBottom.Width, m_RightBottom.Height);
         }
 
         private void DrawPanel(Graphics graph)
@@ -305,7 +311,7 @@ namespace WinForm
             graph.FillRectangle(xBrush, m_Left.Width, m_LeftTop.Height,
                 this.Width - m_Left.Width - m_Right.Width,
                 this.Height - m_LeftTop.Height - m_RightBottom.Height);
-
+            xBrush.Dispose();
         }
 
         /// <summary>
@@ -499,8 +505,8 @@ namespace WinForm
                 
                 // The 52-pixel bar at Height - 56 leaves 4 pixels of bottom border under it.
                 Pan_Button.Location = new Point(4, this.Height - 56);
-                Pan_Pic_Right.Location = new Point(Pan_Button.Width - 8, 0);
                 Pan_Button.Width = this.Width - 8;
+                Pan_Pic_Right.Location = new Point(Pan_Button.Width - 8, 0);
 
                 #region 绘制标题栏文字
 
@@ -524,7 +530,8 @@ namespace WinForm
             }
             catch
             {
-
+                // OnPaint reports it and closes the window.
+                throw;
             }
 
 
@@ -647,18 +654,22 @@ namespace WinForm
             Lb_GameName.Visible = false;
             if (Pic_Button_1.Visible == true)
             {
+                Brush brush = new SolidBrush(Lb_GameName.ForeColor);
                 e.Graphics.DrawString(Lb_GameName.Text,
-                    Lb_GameName.Font, new SolidBrush(Lb_GameName.ForeColor),
+                    Lb_GameName.Font, brush,
                     Lb_GameName.Left - this.Pic_Button_1.Left, Lb_GameName.Top - Pic_Button_1.Top);
+                brush.Dispose();
             }
         }
 
         private void Pic_Button_2_Paint(object sender, PaintEventArgs e)
         {
             Lb_MoneyName.Visible = false;
+            Brush brush = new SolidBrush(Lb_MoneyName.ForeColor);
             e.Graphics.DrawString(Lb_MoneyName.Text,
-                                Lb_MoneyName.Font, new SolidBrush(Lb_MoneyName.ForeColor),
+                                Lb_MoneyName.Font, brush,
                                 Lb_MoneyName.Left - this.Pic_Button_2.Left, Lb_MoneyName.Top - Pic_Button_2.Top);
+            brush.Dispose();
         }
 
         #endregion
