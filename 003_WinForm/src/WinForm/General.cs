@@ -12,8 +12,10 @@ namespace WinForm
         /// </summary>
         public static bool IsRegeditExist(string name)
         {
-            RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run");
-            return key != null && key.GetValue(name) != null;
+            using (RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run"))
+            {
+                return key != null && key.GetValue(name) != null;
+            }
         }
     }
 }

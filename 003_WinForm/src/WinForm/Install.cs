@@ -254,6 +254,7 @@ namespace WinForm
                     {
                         key.SetValue(keyName, applicationFile);
                     }
+                    key.Close();
                 }
                 catch
                 {
@@ -265,7 +266,9 @@ namespace WinForm
                 {
                     // With throwOnMissingValue set to false, a value that is not there is not
                     // treated as an error.
-                    Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true).DeleteValue(Application.ProductName, false);
+                    RegistryKey key = Registry.LocalMachine.OpenSubKey(@"SOFTWARE\Microsoft\Windows\CurrentVersion\Run", true);
+                    key.DeleteValue(Application.ProductName, false);
+                    key.Close();
                 }
                 catch
                 {
