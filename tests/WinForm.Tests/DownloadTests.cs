@@ -76,18 +76,12 @@ public class DownloadTests : IDisposable
         // A failure other than the web's (here the database) gives its message too.
         server.Files["ico.png"] = new byte[] { 1 };
         server.Files["lost.swf"] = new byte[] { 1 };
-        string saved = OleDbHelper.ConnectionString;
-        OleDbHelper.ConnectionString = "Data Source=" + Ui.Root + "/Data/missing.mdb";
-        try
+        Db.Missing(() =>
         {
             down = Down("Lost", "lost.swf");
             boxes = Ui.Boxes(() => result = down.ShowDialog());
             down.Dispose();
-        }
-        finally
-        {
-            OleDbHelper.ConnectionString = saved;
-        }
+        });
         Assert.Single(boxes);
         Assert.NotEqual(DialogResult.OK, result);
     }

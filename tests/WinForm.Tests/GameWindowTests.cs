@@ -111,16 +111,7 @@ public class GameWindowTests : IDisposable
         Assert.Equal(new[] { "游戏收藏成功！" }, Ui.Boxes(() => Ui.Click(games, "Img_SC_Click")));
         Assert.Equal("1", Db.Sql("Select GameSC From GameSave Where GameName = 'Loved'"));
 
-        string saved = OleDbHelper.ConnectionString;
-        OleDbHelper.ConnectionString = "Data Source=" + Ui.Root + "/Data/missing.mdb";
-        try
-        {
-            Assert.Equal(new[] { "游戏收藏失败！" }, Ui.Boxes(() => Ui.Click(games, "Img_SC_Click")));
-        }
-        finally
-        {
-            OleDbHelper.ConnectionString = saved;
-        }
+        Db.Missing(() => Assert.Equal(new[] { "游戏收藏失败！" }, Ui.Boxes(() => Ui.Click(games, "Img_SC_Click"))));
     }
 
     [Fact]

@@ -183,6 +183,21 @@ static class Db
         }
     }
 
+    /// <summary>Runs action with the program pointed at a database file that isn't there.</summary>
+    public static void Missing(Action action)
+    {
+        string saved = OleDbHelper.ConnectionString;
+        OleDbHelper.ConnectionString = "Data Source=" + Path.Combine(Ui.Root, "Data/missing.mdb");
+        try
+        {
+            action();
+        }
+        finally
+        {
+            OleDbHelper.ConnectionString = saved;
+        }
+    }
+
     public static void Clear()
     {
         Sql("Delete From GameSave");
