@@ -57,9 +57,9 @@ public class SharedPartsTests
         File.Delete(path);
         Ini ini = new Ini(path);
         Assert.Equal("", ini.ReadValue("Install", "HotKey"));
-        ini.Writue("Install", "HotKey", "Ctrl + F1");
-        ini.Writue("Install", "UpLoad", "0");
-        ini.Writue("Install", "HotKey", "无");
+        ini.WriteValue("Install", "HotKey", "Ctrl + F1");
+        ini.WriteValue("Install", "UpLoad", "0");
+        ini.WriteValue("Install", "HotKey", "无");
         Assert.Equal("无", ini.ReadValue("Install", "HotKey"));
         Assert.Equal("0", ini.ReadValue("Install", "UpLoad"));
         Assert.Equal("", ini.ReadValue("Other", "UpLoad"));

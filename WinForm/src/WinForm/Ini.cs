@@ -32,7 +32,7 @@ namespace WinForm
             return retVal.ToString();
         }
 
-        public void Writue(string section, string key, string value)
+        public void WriteValue(string section, string key, string value)
         {
             // Creates the file, section and key as needed. The result is ignored.
             WinForm.Ini.WritePrivateProfileString(section, key, value, this.sPath);

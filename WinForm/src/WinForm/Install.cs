@@ -208,15 +208,15 @@ namespace WinForm
                 waveOutSetVolume(System.IntPtr.Zero, uNewVolume);
             }
 
-            _Ini.Writue("Install", "HotKey", Txt_Key.Text);
+            _Ini.WriteValue("Install", "HotKey", Txt_Key.Text);
 
             if (CH_UpLoad.Checked)
             {
-                _Ini.Writue("Install", "UpLoad", "1");
+                _Ini.WriteValue("Install", "UpLoad", "1");
             }
             else
             {
-                _Ini.Writue("Install", "UpLoad", "0");
+                _Ini.WriteValue("Install", "UpLoad", "0");
             }
 
             DialogResult = DialogResult.OK;

@@ -973,7 +973,7 @@ namespace WinForm
 			string HotKey = _Ini.ReadValue("Install", "HotKey").Replace(" ", "");
 			string[] KeyValue = HotKey.Split('+');
 			hotkey = new Hotkey(Handle);
-			_Hotkey = hotkey.RegisterHotkey(Hotkey._Kyes(KeyValue[KeyValue.Length - 1]), Hotkey._KeyFlags(KeyValue));
+			_Hotkey = hotkey.RegisterHotkey(Hotkey._Keys(KeyValue[KeyValue.Length - 1]), Hotkey._KeyFlags(KeyValue));
 			hotkey.OnHotkey += new HotkeyEventHandler(this.OnHotkey);
 		}
 		public void OnHotkey(int HotkeyID)
