@@ -139,9 +139,9 @@ namespace WinForm
         {
             // The mouse capture must be released first so the window manager can take the drag.
             ReleaseCapture();
-            // 0xA1 is WM_NCLBUTTONDOWN and 0x02 is HTCAPTION, so the press acts like a press on a
+            // 0xA1 is WM_NCLBUTTONDOWN; with HTCAPTION the press acts like a press on a
             // title bar.
-            SendMessage(Handle, 0xA1, 0x02, 0);
+            SendMessage(Handle, 0xA1, HTCAPTION, 0);
         }
         #endregion
 

@@ -450,7 +450,7 @@ namespace WinForm
         private void Window_CanDrap(object sender, MouseEventArgs e)
         {
             ReleaseCapture();
-            SendMessage(base.Handle, 0xa1, 2, 0);
+            SendMessage(base.Handle, 0xa1, HTCAPTION, 0);
         }
     }
 }

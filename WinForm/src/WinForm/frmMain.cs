@@ -1323,7 +1323,7 @@ namespace WinForm
 		private void Window_CanDrap(object sender, MouseEventArgs e)
 		{
 			ReleaseCapture();
-			SendMessage(Handle, 0xA1, 0x2, 0);
+			SendMessage(Handle, 0xA1, HTCAPTION, 0);
 		}
 		/// <summary>
 		/// 打开信息
