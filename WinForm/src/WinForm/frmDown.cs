@@ -62,7 +62,7 @@ namespace WinForm
         public frmDown()
         {
             this.InitializeComponent();
-            base.MouseDown += new MouseEventHandler(this.Window_CanDrap);
+            this.MouseDown += new MouseEventHandler(this.Window_CanDrap);
             this.MainStyle();
             this.Wb_Banner.Url = new Uri(FrameWork.Url.ADGame);
         }
@@ -98,71 +98,71 @@ namespace WinForm
             ((ISupportInitialize) this.Pic_Loading).BeginInit();
             ((ISupportInitialize) this.Pic_Min).BeginInit();
             ((ISupportInitialize) this.Pic_Close).BeginInit();
-            base.SuspendLayout();
+            this.SuspendLayout();
             this.label1.AutoSize = true;
             this.label1.BackColor = Color.Transparent;
-            this.label1.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, ((byte) (0x86)));
+            this.label1.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
             this.label1.ForeColor = Color.White;
             this.label1.Location = new Point(11, 6);
             this.label1.Name = "label1";
-            this.label1.Size = new Size(0x5b, 12);
+            this.label1.Size = new Size(91, 12);
             this.label1.TabIndex = 4;
             this.label1.Text = "游戏下载中...";
-            this.panel1.BackColor = Color.FromArgb(0xda, 0xe8, 0xf4);
+            this.panel1.BackColor = Color.FromArgb(218, 232, 244);
             this.panel1.Controls.Add(this.ProgressBarEx);
             this.panel1.Controls.Add(this.Pic_Loading);
             this.panel1.Controls.Add(this.linkLabel2);
             this.panel1.Controls.Add(this.Link_Sleep);
             this.panel1.Controls.Add(this.Lb_Name);
-            this.panel1.Location = new Point(4, 0x1bc);
+            this.panel1.Location = new Point(4, 444);
             this.panel1.Name = "panel1";
-            this.panel1.Size = new Size(0x288, 120);
+            this.panel1.Size = new Size(648, 120);
             this.panel1.TabIndex = 5;
-            this.ProgressBarEx.BackColor = Color.FromArgb(0x1d, 130, 0xcd);
+            this.ProgressBarEx.BackColor = Color.FromArgb(29, 130, 205);
             this.ProgressBarEx.ColorTable = colorTable;
-            this.ProgressBarEx.Location = new Point(0x8a, 0x41);
+            this.ProgressBarEx.Location = new Point(138, 65);
             this.ProgressBarEx.Name = "ProgressBarEx";
-            this.ProgressBarEx.Size = new Size(0x1ec, 30);
+            this.ProgressBarEx.Size = new Size(492, 30);
             this.ProgressBarEx.TabIndex = 6;
             this.Pic_Loading.Location = new Point(0, 1);
             this.Pic_Loading.Name = "Pic_Loading";
-            this.Pic_Loading.Size = new Size(0x79, 0x79);
+            this.Pic_Loading.Size = new Size(121, 121);
             this.Pic_Loading.TabIndex = 5;
             this.Pic_Loading.TabStop = false;
             this.linkLabel2.AutoSize = true;
-            this.linkLabel2.Location = new Point(0x241, 0x23);
+            this.linkLabel2.Location = new Point(577, 35);
             this.linkLabel2.Name = "linkLabel2";
-            this.linkLabel2.Size = new Size(0x35, 12);
+            this.linkLabel2.Size = new Size(53, 12);
             this.linkLabel2.TabIndex = 4;
             this.linkLabel2.TabStop = true;
             this.linkLabel2.Text = "删除任务";
             this.linkLabel2.Click += new EventHandler(this.Pic_Close_Click);
             this.Link_Sleep.AutoSize = true;
-            this.Link_Sleep.Location = new Point(0x206, 0x23);
+            this.Link_Sleep.Location = new Point(518, 35);
             this.Link_Sleep.Name = "Link_Sleep";
-            this.Link_Sleep.Size = new Size(0x35, 12);
+            this.Link_Sleep.Size = new Size(53, 12);
             this.Link_Sleep.TabIndex = 3;
             this.Link_Sleep.TabStop = true;
             this.Link_Sleep.Text = "暂停下载";
             this.Link_Sleep.LinkClicked += new LinkLabelLinkClickedEventHandler(this.Link_Sleep_LinkClicked);
             this.Lb_Name.AutoSize = true;
-            this.Lb_Name.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, ((byte) (0x86)));
-            this.Lb_Name.Location = new Point(0x88, 0x23);
+            this.Lb_Name.Font = new Font("宋体", 9f, FontStyle.Bold, GraphicsUnit.Point, ((byte)(134)));
+            this.Lb_Name.Location = new Point(136, 35);
             this.Lb_Name.Name = "Lb_Name";
-            this.Lb_Name.Size = new Size(0x1a, 12);
+            this.Lb_Name.Size = new Size(26, 12);
             this.Lb_Name.TabIndex = 2;
             this.Lb_Name.Text = "111";
-            this.Wb_Banner.Location = new Point(4, 0x1b);
+            this.Wb_Banner.Location = new Point(4, 27);
             this.Wb_Banner.MinimumSize = new Size(20, 20);
             this.Wb_Banner.Name = "Wb_Banner";
             this.Wb_Banner.ScrollBarsEnabled = false;
-            this.Wb_Banner.Size = new Size(0x288, 0x1a0);
+            this.Wb_Banner.Size = new Size(648, 416);
             this.Wb_Banner.TabIndex = 6;
             this.Pic_Min.BackColor = Color.Transparent;
             this.Pic_Min.Cursor = Cursors.Hand;
-            this.Pic_Min.Location = new Point(0x255, 0);
+            this.Pic_Min.Location = new Point(597, 0);
             this.Pic_Min.Name = "Pic_Min";
-            this.Pic_Min.Size = new Size(0x18, 0x11);
+            this.Pic_Min.Size = new Size(24, 17);
             this.Pic_Min.TabIndex = 7;
             this.Pic_Min.TabStop = false;
             this.Pic_Min.MouseLeave += new EventHandler(this.Pic_Min_MouseLeave);
@@ -170,35 +170,35 @@ namespace WinForm
             this.Pic_Min.MouseEnter += new EventHandler(this.Pic_Min_MouseEnter);
             this.Pic_Close.BackColor = Color.Transparent;
             this.Pic_Close.Cursor = Cursors.Hand;
-            this.Pic_Close.Location = new Point(0x26e, 0);
+            this.Pic_Close.Location = new Point(622, 0);
             this.Pic_Close.Name = "Pic_Close";
-            this.Pic_Close.Size = new Size(0x17, 0x11);
+            this.Pic_Close.Size = new Size(23, 17);
             this.Pic_Close.TabIndex = 3;
             this.Pic_Close.TabStop = false;
             this.Pic_Close.MouseLeave += new EventHandler(this.Pic_Close_MouseLeave);
             this.Pic_Close.Click += new EventHandler(this.Pic_Close_Click);
             this.Pic_Close.MouseEnter += new EventHandler(this.Pic_Close_MouseEnter);
-            base.AutoScaleDimensions = new SizeF(6f, 12f);
-            base.AutoScaleMode = AutoScaleMode.Font;
-            base.ClientSize = new Size(0x290, 0x238);
-            base.Controls.Add(this.Pic_Min);
-            base.Controls.Add(this.Wb_Banner);
-            base.Controls.Add(this.panel1);
-            base.Controls.Add(this.label1);
-            base.Controls.Add(this.Pic_Close);
-            base.FormBorderStyle = FormBorderStyle.None;
-            base.Name = "frmDown";
-            base.ShowInTaskbar = false;
-            base.StartPosition = FormStartPosition.CenterParent;
+            this.AutoScaleDimensions = new SizeF(6f, 12f);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.ClientSize = new Size(656, 568);
+            this.Controls.Add(this.Pic_Min);
+            this.Controls.Add(this.Wb_Banner);
+            this.Controls.Add(this.panel1);
+            this.Controls.Add(this.label1);
+            this.Controls.Add(this.Pic_Close);
+            this.FormBorderStyle = FormBorderStyle.None;
+            this.Name = "frmDown";
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "frmDown";
-            base.TransparencyKey = Color.FromArgb(0, 0x41, 0);
+            this.TransparencyKey = Color.FromArgb(0, 65, 0);
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();
             ((ISupportInitialize) this.Pic_Loading).EndInit();
             ((ISupportInitialize) this.Pic_Min).EndInit();
             ((ISupportInitialize) this.Pic_Close).EndInit();
-            base.ResumeLayout(false);
-            base.PerformLayout();
+            this.ResumeLayout(false);
+            this.PerformLayout();
         }
 
         /// <summary>
@@ -225,27 +225,27 @@ namespace WinForm
         /// </summary>
         public void _DownFile(ProgressBar Prog, string FileUrl, string FileName)
         {
-            string[] strArray = FileUrl.Split(new char[] { '/' });
+            string[] urlParts = FileUrl.Split(new char[] { '/' });
             string gameDir = PathUnder(Application.StartupPath + @"/Games", FileName);
             // A URL ending in '/' has an empty last segment, which PathUnder rejects.
-            string str = PathUnder(gameDir, strArray[strArray.Length - 1].ToString());
+            string filePath = PathUnder(gameDir, urlParts[urlParts.Length - 1]);
             HttpWebRequest webRequest = (HttpWebRequest) WebRequest.Create(FileUrl);
             HttpWebResponse response = (HttpWebResponse) webRequest.GetResponse();
             long contentLength = response.ContentLength;
             this.Invoke(new MethodInvoker(delegate { Prog.Maximum = (int) Math.Max(contentLength, 0L); }));
             this.st = response.GetResponseStream();
-            this.so = new FileStream(str, FileMode.Create);
-            long num2 = 0L;
+            this.so = new FileStream(filePath, FileMode.Create);
+            long received = 0L;
             // Copies 1 KB at a time and moves the bar after each chunk.
-            byte[] buffer = new byte[0x400];
+            byte[] buffer = new byte[1024];
             try
             {
                 for (int i = this.st.Read(buffer, 0, buffer.Length); i > 0; i = this.st.Read(buffer, 0, buffer.Length))
                 {
-                    num2 += i;
+                    received += i;
                     Application.DoEvents();
                     this.so.Write(buffer, 0, i);
-                    this.Invoke(new MethodInvoker(delegate { Prog.Value = (int) Math.Min(num2, Prog.Maximum); }));
+                    this.Invoke(new MethodInvoker(delegate { Prog.Value = (int) Math.Min(received, Prog.Maximum); }));
                 }
             }
             finally
@@ -279,21 +279,21 @@ namespace WinForm
                 {
                     this._DownFile(this.ProgressBarEx, this.Introduction, this.GameName);
                 }
-                string[] strArray = this.GameIco.Split(new char[] { '/' });
-                string[] strArray2 = this.GameSwf.Split(new char[] { '/' });
-                string[] strArray3 = this.Introduction.Split(new char[] { '/' });
-                OleDbParameter[] countParameters = new OleDbParameter[] { OleDbHelper.MakeInParam("@GameID", OleDbType.VarChar, 0x3e8, this.GameID) };
+                string[] icoParts = this.GameIco.Split(new char[] { '/' });
+                string[] swfParts = this.GameSwf.Split(new char[] { '/' });
+                string[] introductionParts = this.Introduction.Split(new char[] { '/' });
+                OleDbParameter[] countParameters = new OleDbParameter[] { OleDbHelper.MakeInParam("@GameID", OleDbType.VarChar, 1000, this.GameID) };
                 // Inserts only when no row has this GameID, so downloading a game again keeps the
                 // first row's values.
                 if (int.Parse(OleDbHelper.ExecuteScalar(OleDbHelper.ConnectionString, CommandType.Text, "Select Count(1) From GameSave Where GameID = @GameID", countParameters).ToString()) <= 0)
                 {
-                    OleDbParameter[] commandParameters = new OleDbParameter[] { OleDbHelper.MakeInParam("@GameID", OleDbType.VarChar, 0x3e8, this.GameID), OleDbHelper.MakeInParam("@GameName", OleDbType.VarChar, 0x3e8, this.GameName), OleDbHelper.MakeInParam("@GameSwf", OleDbType.VarChar, 0x3e8, strArray2[strArray2.Length - 1].ToString()), OleDbHelper.MakeInParam("@GameIco", OleDbType.VarChar, 0x3e8, strArray[strArray.Length - 1].ToString()), OleDbHelper.MakeInParam("@GameType", OleDbType.VarChar, 0x3e8, this.GameType), OleDbHelper.MakeInParam("@GameSituation", OleDbType.VarChar, 0x3e8, this.GameSituation), OleDbHelper.MakeInParam("@GameIntroduction", OleDbType.VarChar, 0x3e8, strArray3[strArray3.Length - 1].ToString()) };
+                    OleDbParameter[] commandParameters = new OleDbParameter[] { OleDbHelper.MakeInParam("@GameID", OleDbType.VarChar, 1000, this.GameID), OleDbHelper.MakeInParam("@GameName", OleDbType.VarChar, 1000, this.GameName), OleDbHelper.MakeInParam("@GameSwf", OleDbType.VarChar, 1000, swfParts[swfParts.Length - 1]), OleDbHelper.MakeInParam("@GameIco", OleDbType.VarChar, 1000, icoParts[icoParts.Length - 1]), OleDbHelper.MakeInParam("@GameType", OleDbType.VarChar, 1000, this.GameType), OleDbHelper.MakeInParam("@GameSituation", OleDbType.VarChar, 1000, this.GameSituation), OleDbHelper.MakeInParam("@GameIntroduction", OleDbType.VarChar, 1000, introductionParts[introductionParts.Length - 1]) };
                     OleDbHelper.ExecuteNonQuery(OleDbHelper.ConnectionString, CommandType.Text, "Insert Into GameSave(GameID,GameName,GameSwf,GameIco,GameType,GameSituation,GameIntroduction) Values(@GameID,@GameName,@GameSwf,@GameIco,@GameType,@GameSituation,@GameIntroduction)", commandParameters);
                 }
                 // Callers reading GameSwf or Introduction after OK get local file names, not URLs.
                 // GameIco keeps its URL.
-                this.GameSwf = strArray2[strArray2.Length - 1].ToString();
-                this.Introduction = strArray3[strArray3.Length - 1].ToString();
+                this.GameSwf = swfParts[swfParts.Length - 1];
+                this.Introduction = introductionParts[introductionParts.Length - 1];
                 this.Invoke(new MethodInvoker(delegate
                 {
                     this.DialogResult = DialogResult.OK;
@@ -321,8 +321,8 @@ namespace WinForm
 
         private void button1_Click(object sender, EventArgs e)
         {
-            base.DialogResult = DialogResult.OK;
-            base.Close();
+            this.DialogResult = DialogResult.OK;
+            this.Close();
         }
 
         /// <summary>
@@ -360,14 +360,14 @@ namespace WinForm
             this.GameType = _GameType;
             this.GameSituation = _GameSituation;
             this.Introduction = _Introduction;
-            IntPtr handle = base.Handle;
+            IntPtr handle = this.Handle;
             this.ths = new Thread(new ThreadStart(this._MainDownFile));
             this.ths.Start();
         }
 
         private void MainStyle()
         {
-            base.BackgroundImage = Image.FromFile("Skin/DefaultSkin/Down_bg.png");
+            this.BackgroundImage = Image.FromFile("Skin/DefaultSkin/Down_bg.png");
             this.Pic_Loading.Image = Image.FromFile("Skin/DefaultSkin/loading.gif");
         }
 
@@ -383,7 +383,7 @@ namespace WinForm
             {
             }
             this.ths.Abort();
-            base.Dispose();
+            this.Dispose();
             try
             {
                 this.so.Close();
@@ -408,14 +408,14 @@ namespace WinForm
             catch
             {
             }
-            base.Close();
+            this.Close();
         }
 
         private void Pic_Close_MouseEnter(object sender, EventArgs e)
         {
             // The hover image is cut from the Top_Right_Btn sprite, at the same 23×17 size as the
             // button.
-            this.Pic_Close.Image = ImgXY.CutImg(this.Top_Right_Btn, new Rectangle(0x75, 20, 0x17, 0x11));
+            this.Pic_Close.Image = ImgXY.CutImg(this.Top_Right_Btn, new Rectangle(117, 20, 23, 17));
         }
 
         private void Pic_Close_MouseLeave(object sender, EventArgs e)
@@ -428,12 +428,12 @@ namespace WinForm
 
         private void Pic_Min_Click(object sender, EventArgs e)
         {
-            base.WindowState = FormWindowState.Minimized;
+            this.WindowState = FormWindowState.Minimized;
         }
 
         private void Pic_Min_MouseEnter(object sender, EventArgs e)
         {
-            this.Pic_Min.Image = ImgXY.CutImg(this.Top_Right_Btn, new Rectangle(0x5c, 20, 0x18, 0x11));
+            this.Pic_Min.Image = ImgXY.CutImg(this.Top_Right_Btn, new Rectangle(92, 20, 24, 17));
         }
 
         private void Pic_Min_MouseLeave(object sender, EventArgs e)
@@ -450,7 +450,7 @@ namespace WinForm
         private void Window_CanDrap(object sender, MouseEventArgs e)
         {
             ReleaseCapture();
-            SendMessage(base.Handle, 0xa1, HTCAPTION, 0);
+            SendMessage(this.Handle, 0xa1, HTCAPTION, 0);
         }
     }
 }
