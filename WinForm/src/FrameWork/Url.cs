@@ -16,7 +16,7 @@ namespace FrameWork
         {
             get
             {
-                return _Url; ;
+                return _Url;
             }
         }
 

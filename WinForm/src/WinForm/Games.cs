@@ -905,7 +905,7 @@ namespace WinForm
 
             // When the instructions page does not exist in the game's folder, the browser is
             // hidden instead of showing an error page.
-            if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "/Games/" + GameName + "/" + Introduction) == true)
+            if (System.IO.File.Exists(System.Windows.Forms.Application.StartupPath + "/Games/" + GameName + "/" + Introduction))
             {
                 Web_Introduction.Navigate(System.Windows.Forms.Application.StartupPath + "/Games/" + GameName + "/" + Introduction);
             }
@@ -995,8 +995,7 @@ namespace WinForm
                         int wMargin = MarginLeft + mfrmTopMain.Width * i;
                         if (wMargin >= this.ClientRectangle.Right - MarginLeft - mfrmTopMain.Width)
                         {
-                            Rectangle rc = this.ClientRectangle;
-                            wMargin = rc.Right - MarginLeft - mfrmTopMain.Width;
+                            wMargin = this.ClientRectangle.Right - MarginLeft - mfrmTopMain.Width;
                         }
                         Rectangle re1 = new Rectangle(wMargin, 1, mfrmTopMain.Width, 25);
                         g.DrawImage(mfrmTopMain, re1);
@@ -1046,16 +1045,8 @@ namespace WinForm
                 //显示标题
                 if (mfrmText != string.Empty)
                 {
-                    int len = mfrmText.Length * 10;
-                    Rectangle rect = new Rectangle(this.ClientRectangle.Left + 10,
-                        this.ClientRectangle.Top + 7, len, 12);
-
-                    {
-                        Rectangle re = this.ClientRectangle;
-                        Point point = new Point(re.Left + 10, this.ClientRectangle.Top + 7);
-                        Color drawColor = Color.White;
-                        TextRenderer.DrawText(g, mfrmText, SystemFonts.DialogFont, point, drawColor);
-                    }
+                    Point point = new Point(this.ClientRectangle.Left + 10, this.ClientRectangle.Top + 7);
+                    TextRenderer.DrawText(g, mfrmText, SystemFonts.DialogFont, point, Color.White);
                 }               
  
                 #endregion
@@ -1417,8 +1408,8 @@ namespace WinForm
             // Slider steps 0..10 are scaled back to 0..65530 by 6553 per step. The same value is
             // then written into both the low and high words, so the left and right channels match.
             // For example, step 5 gives 32765, which is 0x7FFD7FFD.
-            int nval = 6553 * (int)trackWave.Value;
-            uint tmps = (uint)((nval) & 0xffff | (nval) << 16);
+            int nval = 6553 * trackWave.Value;
+            uint tmps = (uint)(nval & 0xffff | nval << 16);
             waveOutSetVolume(IntPtr.Zero, tmps);
             // CalcVol keeps the last level applied, unless the sender is a Button. The mute box
             // reads it to remember the level it should return to.
@@ -1481,7 +1472,7 @@ namespace WinForm
         {
             // Checking the box first stores the current level in trackWaveNum, then drives the
             // slider to 0 through the same path as a user scroll.
-            if (Chk_KG.Checked == true)
+            if (Chk_KG.Checked)
             {
                 trackWaveNum = CalcVol / 6553;
                 trackWave.Value = 0;

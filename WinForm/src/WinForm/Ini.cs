@@ -27,15 +27,15 @@ namespace WinForm
         /// </summary>
         public string ReadValue(string section, string key)
         {
-            StringBuilder retVal = new StringBuilder(0xff);
-            WinForm.Ini.GetPrivateProfileString(section, key, "", retVal, 0xff, this.sPath);
+            StringBuilder retVal = new StringBuilder(255);
+            GetPrivateProfileString(section, key, "", retVal, 255, this.sPath);
             return retVal.ToString();
         }
 
         public void WriteValue(string section, string key, string value)
         {
             // Creates the file, section and key as needed. The result is ignored.
-            WinForm.Ini.WritePrivateProfileString(section, key, value, this.sPath);
+            WritePrivateProfileString(section, key, value, this.sPath);
         }
     }
 }

@@ -512,14 +512,9 @@ namespace WinForm
 
                 if (mfrmText != string.Empty)
                 {
-                    int txtLen = mfrmText.Length * 10;
-                    Rectangle rec = new Rectangle(this.ClientRectangle.Left + 10,
-                        this.ClientRectangle.Top + 7
-                        , txtLen, 12);
                     Point pf = new Point(this.ClientRectangle.Left + 10,
                      this.ClientRectangle.Top + 7);
-                    Color cr = Color.White;
-                    TextRenderer.DrawText((IDeviceContext)g, mfrmText, SystemFonts.DialogFont, pf, cr);
+                    TextRenderer.DrawText(g, mfrmText, SystemFonts.DialogFont, pf, Color.White);
                 }
                 #endregion
 
@@ -652,7 +647,7 @@ namespace WinForm
         {
 
             Lb_GameName.Visible = false;
-            if (Pic_Button_1.Visible == true)
+            if (Pic_Button_1.Visible)
             {
                 Brush brush = new SolidBrush(Lb_GameName.ForeColor);
                 e.Graphics.DrawString(Lb_GameName.Text,

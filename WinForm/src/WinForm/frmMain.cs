@@ -957,7 +957,7 @@ namespace WinForm
 			}
 			catch (System.Exception ee)
 			{
-				System.Windows.Forms.MessageBox.Show(ee.Message.ToString());
+				System.Windows.Forms.MessageBox.Show(ee.Message);
 			}
 			if (_Ini.ReadValue("Install", "UpLoad") == "1")
 			{
@@ -1416,8 +1416,8 @@ namespace WinForm
 		{
 			TimerLabel.Stop();
 			Pan_GameLabel.Visible = false;
-			Pic_Tab_Me.Image = Pic_Tab_Me.Image = WinForm.ImgXY.CutImg(fraMainTab, new System.Drawing.Rectangle(0, 0, 122, 25));
-			Pic_Tab_Game.Image = Pic_Tab_Game.Image = WinForm.ImgXY.CutImg(fraMainTab, new System.Drawing.Rectangle(121, 107, 122, 25));
+			Pic_Tab_Me.Image = WinForm.ImgXY.CutImg(fraMainTab, new System.Drawing.Rectangle(0, 0, 122, 25));
+			Pic_Tab_Game.Image = WinForm.ImgXY.CutImg(fraMainTab, new System.Drawing.Rectangle(121, 107, 122, 25));
 			Pic_Win_Close.Visible = false;
 			Pan_Tab_Win.Visible = false;
 			Pan_Tab_Me.Visible = false;
@@ -1773,13 +1773,13 @@ namespace WinForm
 						{
 							//判断本地是否存在文件
 							if (File.Exists(System.Windows.Forms.Application.StartupPath + "/Games/"
-						+ GameName + "/" + GameSwfZ[GameSwfZ.Length - 1].ToString()))
+						+ GameName + "/" + GameSwfZ[GameSwfZ.Length - 1]))
 							{
-								GameSwf = GameSwfZ[GameSwfZ.Length - 1].ToString();
+								GameSwf = GameSwfZ[GameSwfZ.Length - 1];
 								Games Games = new Games();
 								GamesInfo GamesInfo = new GamesInfo(Games.MainInfo);
 								//处理参数
-								Introduction = GameIcoZ[GameIcoZ.Length - 1].ToString();
+								Introduction = GameIcoZ[GameIcoZ.Length - 1];
 								//传参数
 								GamesInfo(GameName, GameSwf, Introduction);
 								Games.Show();
@@ -1798,8 +1798,8 @@ namespace WinForm
 							//下载完后处理
 							//刷新界面
 							PageDateBaseMain();
-							GameSwf = GameSwfZ[GameSwfZ.Length - 1].ToString();
-							Introduction = GameIcoZ[GameIcoZ.Length - 1].ToString();
+							GameSwf = GameSwfZ[GameSwfZ.Length - 1];
+							Introduction = GameIcoZ[GameIcoZ.Length - 1];
 							Games Games = new Games();
 							GamesInfo GamesInfo = new GamesInfo(Games.MainInfo);
 							GamesInfo(GameName, GameSwf, Introduction);
@@ -2319,9 +2319,6 @@ namespace WinForm
 				gp.Dispose();
 				Bitmap.RotateFlip(RotateFlipType.Rotate90FlipNone);
 			}
-			GraphicsPath gp2 = new GraphicsPath();
-
-			Color tran = Color.Black;
 			brush.Dispose(); g.Dispose();
 			Color bmpColor = Bitmap.GetPixel(0, 0);
 			Bitmap.MakeTransparent(bmpColor);
@@ -2348,16 +2345,16 @@ namespace WinForm
 			try
 			{
 				//本地配置文件
-				string localXmlFile = Application.StartupPath + "/UpdateList.xml"; ;
+				string localXmlFile = Application.StartupPath + "/UpdateList.xml";
 				//更新配置文件inipath
 				string _XMLOutInfo = string.Empty;
 				//升级配置文件路径+并且下载
-				string AutoChengXu = string.Format("UpdateList");
+				string AutoChengXu = "UpdateList";
 				updatelocalXmlFiles = new XmlFiles(localXmlFile);
 				string _XML_Str = updatelocalXmlFiles.GetNodeValue("//Url") + "/UpdateList.xml";
 				string _XML_Weizhi = Application.StartupPath + "/UpLoadXml/";
 				System.Net.WebClient Web_Client_XMl = new System.Net.WebClient();
-				Web_Client_XMl.DownloadFile(_XML_Str, _XML_Weizhi + "" + AutoChengXu + ".xml");
+				Web_Client_XMl.DownloadFile(_XML_Str, _XML_Weizhi + AutoChengXu + ".xml");
 				_XMLOutInfo = _XML_Weizhi + "/" + AutoChengXu + ".xml";
 				updaterserverXmlFiles = new XmlFiles(_XMLOutInfo);
 				if (updaterserverXmlFiles.GetNodeValue("//Version") != updatelocalXmlFiles.GetNodeValue("//Version"))
