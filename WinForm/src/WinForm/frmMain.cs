@@ -1108,7 +1108,7 @@ namespace WinForm
 				{
 					ImgList.ColorDepth = ColorDepth.Depth32Bit;
 					ImgList.ImageSize = new Size(72, 72);
-					Bitmap C_Image = MakeRice(
+					Bitmap C_Image = MakeRoundCorners(
 						Application.StartupPath + "/Games/" + dr["GameName"].ToString() + "/" + dr["GameIco"].ToString(), 10);
 					ImgList.Images.Add(C_Image);
 					str[i] = dr["GameName"].ToString();
@@ -2295,7 +2295,7 @@ namespace WinForm
 			}
 		}
 		//生成圆角
-		private Bitmap MakeRice(string Filename, int Radius)
+		private Bitmap MakeRoundCorners(string Filename, int Radius)
 		{
 			Image Image = System.Drawing.Image.FromFile(Filename);
 			Bitmap Bitmap = new Bitmap(Image, Image.Width, Image.Height);
