@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using WinForm;
 using Xunit;
 
-/// <summary>Jobs 12 and 13: downloading a Flash game (frmDown) and saving a web game.</summary>
+/// <summary>Downloading a Flash game (frmDown) and saving a web game.</summary>
 public class DownloadTests : IDisposable
 {
     private readonly Server server = new Server();

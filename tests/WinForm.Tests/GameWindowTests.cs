@@ -5,7 +5,7 @@ using FrameWork;
 using WinForm;
 using Xunit;
 
-/// <summary>Jobs 21-27: the Flash game window and the web game window.</summary>
+/// <summary>The Flash game window and the web game window.</summary>
 public class GameWindowTests : IDisposable
 {
     private frmMain main = Ui.MainWindow();

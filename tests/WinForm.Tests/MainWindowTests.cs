@@ -5,7 +5,7 @@ using System.Windows.Forms;
 using WinForm;
 using Xunit;
 
-/// <summary>Jobs 2-11: the My Games list, its menu, the tabs and the Game Center.</summary>
+/// <summary>The My Games list, its menu, the tabs and the Game Center.</summary>
 public class MainWindowTests : IDisposable
 {
     private frmMain main;

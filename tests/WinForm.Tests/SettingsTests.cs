@@ -6,7 +6,7 @@ using Starts.Controls;
 using WinForm;
 using Xunit;
 
-/// <summary>Jobs 14-20 and 28-32: settings, boss key, update check, the menus and the shared parts.</summary>
+/// <summary>Settings, boss key, update check, the menus and the shared parts.</summary>
 public class SettingsTests : IDisposable
 {
     private frmMain main = Ui.MainWindow();

@@ -5,7 +5,7 @@ using Starts.Controls;
 using WinForm;
 using Xunit;
 
-/// <summary>Jobs 29 and 31: the boss-key box, UrlCode and Ini.</summary>
+/// <summary>The boss-key box, UrlCode and Ini.</summary>
 public class SharedPartsTests
 {
     private static string Type(HotKeyTextBoxEx box, Keys keys)
