@@ -17,7 +17,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "Box/DownAD.htm");
+                return _Url + "Box/DownAD.htm";
             }
         }
 
@@ -38,7 +38,7 @@ namespace FrameWork
             {
                 // The ac parameter picks the login action. RegeditGame uses the same page with the
                 // register action.
-                return (_Urls + "zhuce.php?ac=LOGIN_ACTION_KEY");
+                return _Urls + "zhuce.php?ac=LOGIN_ACTION_KEY";
             }
         }
 
@@ -46,7 +46,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Urls + "space1.php");
+                return _Urls + "space1.php";
             }
         }
 
@@ -54,7 +54,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Urls + "zhuce.php?ac=REGISTER_ACTION_KEY");
+                return _Urls + "zhuce.php?ac=REGISTER_ACTION_KEY";
             }
         }
 
@@ -62,7 +62,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "Box/rightAD.htm");
+                return _Url + "Box/rightAD.htm";
             }
         }
 
@@ -70,7 +70,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "Box/R.htm");
+                return _Url + "Box/R.htm";
             }
         }
 
@@ -78,7 +78,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "Box/Search_Iframe.php");
+                return _Url + "Box/Search_Iframe.php";
             }
         }
 
@@ -94,7 +94,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "fd_tag/static/topleft/0/0.html");
+                return _Url + "fd_tag/static/topleft/0/0.html";
             }
         }
 
@@ -110,7 +110,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "Box/Web_Iframe.htm");
+                return _Url + "Box/Web_Iframe.htm";
             }
         }
 
@@ -118,7 +118,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "fd_tag/static/left/0/0.html");
+                return _Url + "fd_tag/static/left/0/0.html";
             }
         }
     }

@@ -14,7 +14,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "gamebox/DownAD_3.htm");
+                return _Url + "gamebox/DownAD_3.htm";
             }
         }
 
@@ -22,7 +22,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "exe.htm");
+                return _Url + "exe.htm";
             }
         }
 
@@ -30,7 +30,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "home/zhuce.php?ac=LOGIN_ACTION_KEY");
+                return _Url + "home/zhuce.php?ac=LOGIN_ACTION_KEY";
             }
         }
 
@@ -38,7 +38,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "home/space1.php");
+                return _Url + "home/space1.php";
             }
         }
 
@@ -46,7 +46,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "home/zhuce.php?ac=REGISTER_ACTION_KEY");
+                return _Url + "home/zhuce.php?ac=REGISTER_ACTION_KEY";
             }
         }
 
@@ -54,7 +54,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "gamebox/RightAD_3.htm");
+                return _Url + "gamebox/RightAD_3.htm";
             }
         }
 
@@ -64,7 +64,7 @@ namespace FrameWork
             {
                 // The case of the "Gamebox" prefix differs from the "gamebox" pages, which matters
                 // if the server treats paths case-sensitively.
-                return (_Url + "Gamebox/R.htm");
+                return _Url + "Gamebox/R.htm";
             }
         }
 
@@ -72,7 +72,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "gamebox/Search_Iframe.php");
+                return _Url + "gamebox/Search_Iframe.php";
             }
         }
 
@@ -88,7 +88,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "Gamebox/up_templete.html");
+                return _Url + "Gamebox/up_templete.html";
             }
         }
 
@@ -96,7 +96,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "online.htm");
+                return _Url + "online.htm";
             }
         }
 
@@ -104,7 +104,7 @@ namespace FrameWork
         {
             get
             {
-                return (_Url + "boxweb/index.htm");
+                return _Url + "boxweb/index.htm";
             }
         }
 
@@ -113,7 +113,7 @@ namespace FrameWork
             get
             {
                 // Same path as Url1.ZTGame, on a different host.
-                return (_Url + "fd_tag/static/left/0/0.html");
+                return _Url + "fd_tag/static/left/0/0.html";
             }
         }
     }

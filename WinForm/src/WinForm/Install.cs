@@ -67,9 +67,9 @@ namespace WinForm
             // Only the left channel is kept. For example, 0x80008000 gives 0x8000 = 32768.
             this.CalcVol = (ushort)(0xffff & this.CurrVol);
 
-            // Turns 0..0xFFFF into steps 0..10 of 0x1999 (6553). For example, 32768 / 6553 = 5,
+            // Turns 0..0xFFFF into steps 0..10 of 6553. For example, 32768 / 6553 = 5,
             // and 65535 / 6553 = 10.
-            this.trackWaveNum = this.CalcVol / 0x1999;
+            this.trackWaveNum = this.CalcVol / 6553;
 
             //设置是否开机自动运行
             menuItem_Start.Checked = General.IsRegeditExist(Application.ProductName);

@@ -19,7 +19,7 @@ namespace WinForm
                 request.Method = "HEAD";
                 request.Timeout = 100;
                 response = (HttpWebResponse) request.GetResponse();
-                return (response.StatusCode == HttpStatusCode.OK);
+                return response.StatusCode == HttpStatusCode.OK;
             }
             catch
             {

@@ -12,7 +12,7 @@ namespace WinForm
         public XmlFiles(string xmlFile)
         {
             this.XmlFileName = xmlFile;
-            base.Load(xmlFile);
+            this.Load(xmlFile);
         }
 
         /// <summary>
@@ -21,17 +21,17 @@ namespace WinForm
         /// </summary>
         public XmlNode FindNode(string xPath)
         {
-            return base.SelectSingleNode(xPath);
+            return this.SelectSingleNode(xPath);
         }
 
         public XmlNodeList GetNodeList(string xPath)
         {
-            return base.SelectSingleNode(xPath).ChildNodes;
+            return this.SelectSingleNode(xPath).ChildNodes;
         }
 
         public string GetNodeValue(string xPath)
         {
-            return base.SelectSingleNode(xPath).InnerText;
+            return this.SelectSingleNode(xPath).InnerText;
         }
 
         public string XmlFileName
