@@ -21,8 +21,8 @@ namespace WinForm.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject("Btn_A_1", resourceCulture);
-                return (System.Drawing.Bitmap) obj2;
+                object obj = ResourceManager.GetObject("Btn_A_1", resourceCulture);
+                return (System.Drawing.Bitmap) obj;
             }
         }
 
@@ -30,8 +30,8 @@ namespace WinForm.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject("Btn_A_2", resourceCulture);
-                return (System.Drawing.Bitmap) obj2;
+                object obj = ResourceManager.GetObject("Btn_A_2", resourceCulture);
+                return (System.Drawing.Bitmap) obj;
             }
         }
 
@@ -39,8 +39,8 @@ namespace WinForm.Properties
         {
             get
             {
-                object obj2 = ResourceManager.GetObject("Btn_A_3", resourceCulture);
-                return (System.Drawing.Bitmap) obj2;
+                object obj = ResourceManager.GetObject("Btn_A_3", resourceCulture);
+                return (System.Drawing.Bitmap) obj;
             }
         }
 
